@@ -37,6 +37,21 @@ namespace WindowsApplication1
         public byte exp;
     }
 
+    public class file_found
+    {
+        public UInt64 startposition;
+        public byte type_index;
+    }
+
+    public class chkdsk_file
+    {
+        public byte ft_index;
+        public string ext;
+        public string file_orig;
+        public UInt64 size;
+        public string filename_dest;
+    }
+
     public class Form2 : Form
     {
         private System.Windows.Forms.GroupBox groupBox1;
