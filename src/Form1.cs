@@ -219,9 +219,11 @@ namespace WindowsApplication1
                         Thread.Sleep(10);
                     } while (buffer_ready);
                 }
-                catch (Exception )
+                catch (Exception ex) when (!(ex is ThreadAbortException))
                 {
-
+                    // An unreadable piece still counts as scanned, and the results window lists it.
+                    d_offset = d_offset + 1;
+                    Result.unreadable_files.Add(Finfo.Name);
                 }
             }
 
@@ -631,7 +633,7 @@ namespace WindowsApplication1
             display = new Thread(this.Display_Statistics);
             display.Start();
 
-            while (!eof)
+            while (true)
             {
                 while (!scan_ready)
                 {
@@ -644,6 +646,9 @@ namespace WindowsApplication1
                 {
                     Thread.Sleep(10);
                 }
+                // The scanner is done with the last buffer and the reader has none left.
+                if (!buffer_ready)
+                    break;
                 // The swap must happen before the flags are cleared. Otherwise the scanner could
                 // start on the buffer the reader is about to refill.
                 if (actual_buffer == 2) actual_buffer = 1; else actual_buffer = 2;

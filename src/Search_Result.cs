@@ -12,6 +12,7 @@ namespace WindowsApplication1
     {
         public ArrayList filetypes = new ArrayList();
         public ArrayList chkdsk_files = new ArrayList();
+        public ArrayList unreadable_files = new ArrayList();
 
         private System.Windows.Forms.Label label_summary;
         private System.Windows.Forms.ListView listView_types;
@@ -40,6 +41,8 @@ namespace WindowsApplication1
                 listView_files.Items.Add(new ListViewItem(new string[] {
                     Path.GetFileName(_file.file_orig.Replace('\\', '/')), _file.filename_dest, _file.size.ToString() }));
             }
+            foreach (string unreadable in unreadable_files)
+                listView_files.Items.Add(new ListViewItem(new string[] { unreadable, "(could not be read)", "" }));
 
             foreach (filetype _filetype in filetypes)
             {
