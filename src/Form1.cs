@@ -292,12 +292,8 @@ namespace WindowsApplication1
 
                 _ff.type_index = filetype_index;
                 chkdsk_file chkdsk_file_prop = new chkdsk_file();
-                filetype _pft = new filetype();
                 string temp = null;
                 Int32 i;
-
-
-                _pft = (filetype)(Result.filetypes[filetype_index]);
 
 
                 try
@@ -310,15 +306,15 @@ namespace WindowsApplication1
                     if (actual_buffer == 1)
                     {
                         chkdsk_file_prop.ft_index = filetype_index;
-                        chkdsk_file_prop.ext = _pft.extension;
+                        chkdsk_file_prop.ext = _filetype.extension;
                         chkdsk_file_prop.file_orig = actualfileindir_1;
 
                         FileInfo FI = new FileInfo(actualfileindir_1);
 
                         chkdsk_file_prop.size = (UInt64)FI.Length;
-                        chkdsk_file_prop.filename_dest = "Recovered - " + filecounter + "." + _pft.extension;
+                        chkdsk_file_prop.filename_dest = "Recovered - " + filecounter + "." + _filetype.extension;
 
-                        if (_pft.extension == "OLE2")
+                        if (_filetype.extension == "OLE2")
                         {
 
                             chkdsk_file_prop.filename_dest = "Recovered - " + filecounter + "." + chkzip.CheckOLEType(actualfileindir_1);
@@ -328,7 +324,7 @@ namespace WindowsApplication1
                         // A ZIP container that CheckZip2 identifies further is re-filed under the
                         // OLE2 type index, and named with the returned extension in upper case. A
                         // null result keeps it as plain ZIP.
-                        if (_pft.extension == "ZIP")
+                        if (_filetype.extension == "ZIP")
                         {
                             temp = chkzip.CheckZip2(actualfileindir_1);
 
@@ -360,17 +356,17 @@ namespace WindowsApplication1
                     else
                     {
                         chkdsk_file_prop.ft_index = filetype_index;
-                        chkdsk_file_prop.ext = _pft.extension;
+                        chkdsk_file_prop.ext = _filetype.extension;
                         chkdsk_file_prop.file_orig = actualfileindir_2;
                         FileInfo FI = new FileInfo(actualfileindir_2);
                         chkdsk_file_prop.size = (UInt64)FI.Length;
-                        chkdsk_file_prop.filename_dest = "Recovered - " + filecounter + "." + _pft.extension;
+                        chkdsk_file_prop.filename_dest = "Recovered - " + filecounter + "." + _filetype.extension;
 
-                        if (_pft.extension == "OLE2")
+                        if (_filetype.extension == "OLE2")
                             chkdsk_file_prop.filename_dest = "Recovered - " + filecounter + "." + chkzip.CheckOLEType(actualfileindir_2);
 
 
-                        if (_pft.extension == "ZIP")
+                        if (_filetype.extension == "ZIP")
                         {
                             temp = chkzip.CheckZip2(actualfileindir_2);
                             if (temp != null)
