@@ -286,7 +286,7 @@ namespace WindowsApplication1
             {
                 // Position in 512-byte units. Example: last_offset 5120, buffer_position 0 gives
                 // (5120 - 5120 + 0) / 512 = 0.
-                UInt64 _pos = (UInt64)(last_offset - 1024 * 5 + (Int64)buffer_position) / (UInt64)512;
+                UInt64 _pos = (UInt64)(last_offset - 1024 * 5 + (Int64)buffer_position) / 512;
 
                 _ff.startposition = _pos;
 
@@ -583,7 +583,7 @@ namespace WindowsApplication1
         /// </summary>
         public void Display_progressbar()
         {
-            int temp = (int)(500 * ((float)d_offset / (float)end_offset));
+            int temp = (int)(500 * ((float)d_offset / end_offset));
             if (temp < 0)
                 temp = 0;
             if (temp > 500)
