@@ -200,9 +200,9 @@ namespace WindowsApplication1
 
                     // read actual file
                     if (actual_buffer == 1)
-                        m_bytesRead = (uint)fs.Read(read_buffer2, 0, 1024 * 5);
+                        m_bytesRead = (uint)fs.Read(read_buffer2, 0, read_buffer2.Length);
                     else
-                        m_bytesRead = (uint)fs.Read(read_buffer1, 0, 1024 * 5);
+                        m_bytesRead = (uint)fs.Read(read_buffer1, 0, read_buffer1.Length);
 
                     // Only the first 5120 bytes are read. Signatures are looked for only within
                     // that span.
@@ -577,17 +577,17 @@ namespace WindowsApplication1
         }
 
         /// <summary>
-        /// Scales progress to 0..500 to match progressBar1.Maximum. Example: 30 of 120 files gives
-        /// 500 * 0.25 = 125. The clamp covers an end_offset of 0, where the division yields NaN or
-        /// infinity.
+        /// Scales progress to 0..progressBar1.Maximum, which is 500. Example: 30 of 120 files
+        /// gives 500 * 0.25 = 125. The clamp covers an end_offset of 0, where the division yields
+        /// NaN or infinity.
         /// </summary>
         public void Display_progressbar()
         {
-            int temp = (int)(500 * ((float)d_offset / end_offset));
+            int temp = (int)(progressBar1.Maximum * ((float)d_offset / end_offset));
             if (temp < 0)
                 temp = 0;
-            if (temp > 500)
-                temp = 500;
+            if (temp > progressBar1.Maximum)
+                temp = progressBar1.Maximum;
 
 
             progressBar1.Value = temp;
